@@ -1,0 +1,257 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Collections.Generic;
+
+namespace Syranex.Core.JsonTools
+{
+	public class JsonHelper
+	{
+		/// <summary>
+		/// Only public instance fields with non-null values become entries; the field name is the
+		/// key.
+		/// </summary>
+		public Hashtable ToHashtable<T>(T item)
+		{
+			Hashtable hashtable = new Hashtable();
+			FieldInfo[] properties = item.GetType().GetFields(BindingFlags.Public | 
+					BindingFlags.IgnoreCase | BindingFlags.Instance);
+
+			Array.ForEach(properties, property =>
+			{
+				if (property.GetValue(item) != null)
+				{
+					// Any generic field type, not just lists, goes through ToArrayList, so each
+					// element becomes a nested Hashtable.
+					if (property.FieldType.IsArray || 
+							property.FieldType == typeof(IList) ||
+							property.FieldType.IsGenericType)
+					{
+						hashtable.Add(property.Name, ToArrayList((IEnumerable)property.GetValue(item)));
+					}
+					else
+					{
+						hashtable.Add(property.Name, property.GetValue(item));
+					}
+				}
+			});
+
+			
+			return hashtable;
+		}
+
+		/// <summary>
+		/// A null list yields an empty ArrayList rather than null.
+		/// </summary>
+		public ArrayList ToArrayList(IEnumerable list)
+		{
+			ArrayList arrayList = new ArrayList();
+			if (list == null) return arrayList;
+
+			foreach (object item in list)
+			{
+				Hashtable hashtable = ToHashtable(item);
+				arrayList.Add(hashtable);
+			}
+			
+			return arrayList;
+		}
+
+		/// <summary>
+		/// For an ArrayList input, T must be generic (for example List&lt;int&gt;) because its
+		/// first type argument picks the element type.
+		/// </summary>
+		public T Deserialize<T>(ICollection collection) where T : new()
+		{
+			if (collection is Hashtable)
+			{
+				return CreateObject<T>(collection as Hashtable);
+			}
+			else if (collection is ArrayList)
+			{
+				Type type = typeof(T).GetGenericArguments()[0];
+				return (T)ToList(collection as ArrayList, type);
+			}
+			else
+			{
+				return default(T);
+			}
+		}
+
+		public object Deserialize(ICollection collection, Type type)
+		{
+			if (collection is Hashtable)
+			{
+				object item = Activator.CreateInstance(type);
+				CreateObject(ref item, type, collection as Hashtable);
+
+				return item;
+			}
+			else if (collection is ArrayList)
+			{
+				return ToList(collection as ArrayList, type);
+			}
+
+			return null;
+		}
+
+		private T CreateObject<T>(Hashtable table) where T : new()
+		{
+			object item = new T();
+			CreateObject(ref item, typeof(T), table);
+			return (T)item;
+		}
+
+		/// <summary>
+		/// Reads private fields too, but SetProperty only writes public ones, so non-public fields
+		/// are skipped in the end.
+		/// </summary>
+		private void CreateObject(ref object item, Type basetype, Hashtable table)
+		{
+			
+			FieldInfo[] fields = basetype.GetFields(BindingFlags.IgnoreCase | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+
+			foreach (FieldInfo property in fields)
+			{
+				// If the Field is a Dictionary of Strings, just pull out the keys and values into a normal Dictionary of string,string
+				if (property.FieldType == typeof(Dictionary<string, string>))
+				{
+					var dict = new Dictionary<string, string>();
+					// A missing or non-Hashtable entry leaves an empty dictionary, so the field is
+					// set to empty, never left as it was.
+					var hashBase = (table[property.Name] as Hashtable);
+					if (hashBase != null)
+					{
+						dict = hashBase.Cast<DictionaryEntry>().ToDictionary(kvp => (string)kvp.Key, kvp => kvp.Value.ToString());
+					}
+
+					var objectitem = item.GetType().GetField(property.Name);
+					if (objectitem != null)
+					{
+						var type = objectitem.FieldType;
+						objectitem.SetValue(item,
+							Convert.ChangeType(dict, type));
+					}
+				}
+				else if (property.FieldType.IsArray)
+				{
+					Type arrayType = property.FieldType.GetElementType(); 
+					IList value = ToList(table[property.Name] as ArrayList, arrayType);
+					SetProperty(ref item, property.Name, value);
+				}
+				else
+				{
+					var attributes = property.GetCustomAttributes(typeof(JsonAttribute), false);
+					var attributesArray = attributes.Cast<JsonAttribute>().ToArray();
+
+					if (attributesArray.Any())
+					{
+						// The attribute key wins; the field name is used only when the attribute
+						// key is absent from the table.
+						var tableProperty = table[attributesArray[0].name];
+						if (tableProperty != null)
+							SetProperty(ref item, property.Name, table[attributesArray[0].name]);
+						else
+							SetProperty(ref item, property.Name, table[property.Name]);
+					}
+					else
+					{
+						SetProperty(ref item, property.Name, table[property.Name]);
+					}
+
+				}
+			}
+		}
+
+		private void SetProperty<T>(ref T item, string propertyName, object value)
+		{
+
+			// Nested Hashtables are never assigned; object-typed fields other than arrays stay at
+			// their defaults.
+			if (value is Hashtable)
+			{
+
+				var property = item.GetType().GetField(propertyName);
+				if (property == null || value == null) return;
+			}
+			else
+			{
+				var property = item.GetType().GetField(propertyName);
+				if (property == null || value == null) return;
+
+				Type type = property.FieldType; 
+
+				// Convert.ChangeType throws when the value cannot convert to the field type, such
+				// as a string that is not a number.
+				property.SetValue(item, Convert.ChangeType(value, type));
+			}
+		}
+
+		/// <summary>
+		/// Returns an array whose length is items.Count; a null input returns null.
+		/// </summary>
+		private IList ToList(IList items, Type type)
+		{
+			if (items == null) return null;
+
+			IList list = null;
+
+			if (!type.IsArray)
+			{
+
+				list = Array.CreateInstance(type, items.Count);
+			}
+			else
+			{
+				Type itemType = type.GetElementType(); 
+				list = Array.CreateInstance(itemType, items.Count);
+			}
+
+			// The loop body always returns on its first pass, so it only serves to return null for
+			// an empty list.
+			foreach (object item in items)
+			{
+
+
+				if (type.IsPrimitive)
+				{
+					for (int i = 0; i < items.Count; i++)
+					{
+						list[i] = Convert.ChangeType(items[i], type);
+					}
+
+					return list;
+
+				}
+
+				if (type == typeof(string))
+				{
+					for (int i = 0; i < items.Count; i++)
+					{
+						list[i] = items[i].ToString();
+					}
+
+					return list;
+				}
+
+				Type basetype = type.GetElementType();
+
+				if (basetype == null) basetype = type;
+
+
+				for (int i = 0; i < items.Count; i++)
+				{
+					// Element types need a public parameterless constructor, or this throws.
+					var item1 = basetype.GetConstructor(Type.EmptyTypes).Invoke(null);
+					CreateObject(ref item1, basetype, (items[i] as Hashtable));
+					list[i] = item1;
+				}
+
+				return list;
+			}
+
+			return null;
+		}
+	}
+}
