@@ -1,4 +1,5 @@
 using Sqo;
+using Syranex.Core.Entities.Enums;
 using System.Collections.Generic;
 
 namespace Syranex.Core.Entities

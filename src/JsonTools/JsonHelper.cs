@@ -71,7 +71,7 @@ namespace Syranex.Core.JsonTools
 			else if (collection is ArrayList)
 			{
 				Type type = typeof(T).GetGenericArguments()[0];
-				return (T)ToList(collection as ArrayList, type);
+				return (T)Activator.CreateInstance(typeof(T), ToList(collection as ArrayList, type));
 			}
 			else
 			{
@@ -208,8 +208,8 @@ namespace Syranex.Core.JsonTools
 				list = Array.CreateInstance(itemType, items.Count);
 			}
 
-			// The loop body always returns on its first pass, so it only serves to return null for
-			// an empty list.
+			// The loop body always returns on its first pass; an empty list skips it and keeps the
+			// empty array.
 			foreach (object item in items)
 			{
 
@@ -251,7 +251,7 @@ namespace Syranex.Core.JsonTools
 				return list;
 			}
 
-			return null;
+			return list;
 		}
 	}
 }
