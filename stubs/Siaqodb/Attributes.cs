@@ -22,11 +22,8 @@ namespace Sqo.Attributes
 	[AttributeUsage(AttributeTargets.Field)]
 	public class MaxLengthAttribute : Attribute
 	{
-		public int length;
-
 		public MaxLengthAttribute (int length)
 		{
-			this.length = length;
 		}
 	}
 }
