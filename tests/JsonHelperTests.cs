@@ -1,7 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using Syranex.Core;
+using Syranex.Core.Entities;
 using Syranex.Core.Entities.DTO;
+using Syranex.Core.Entities.Enums;
+using Syranex.Core.Entities.Questions;
 using Syranex.Core.Entities.Statistic;
 using Syranex.Core.JsonTools;
 using Xunit;
@@ -75,5 +78,24 @@ public class JsonHelperTests
 		Assert.Empty (json.Deserialize<List<int>> (new ArrayList ()));
 		Assert.Empty (Assert.IsType<int[]> (json.Deserialize (new ArrayList (), typeof (int))));
 		Assert.Empty (json.Deserialize<QuestionDTO> (new Hashtable { { "answer", new ArrayList () } }).answer);
+	}
+
+	[Fact]
+	public void EnumAndListFieldsAreSentAsValuesAndReadBack ()
+	{
+		JsonHelper json = new JsonHelper ();
+		Question question = new Question ();
+		question.answer = new List<int> { 3 };
+		question.options = new List<string> { "3", "4" };
+		Hashtable sent = json.ToHashtable (question);
+		Question read = json.Deserialize<Question> (sent);
+		Player player = json.Deserialize<Player> (new Hashtable { { "Gender", 1f }, { "TutorialIds", new ArrayList { 7f } } });
+
+		Assert.Equal (new ArrayList { "3", "4" }, sent ["options"]);
+		Assert.Equal (question.answer, read.answer);
+		Assert.Equal (question.options, read.options);
+		Assert.Equal (User.RegistrationStatus.SkippedRegistration, json.Deserialize<User> (new Hashtable { { "anonymous", 1f } }).anonymous);
+		Assert.Equal (Gender.GenderType.Girl, player.Gender);
+		Assert.Equal (new List<TutorialIds.TutorialId> { TutorialIds.TutorialId.DeleteButton }, player.TutorialIds);
 	}
 }

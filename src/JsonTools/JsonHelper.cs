@@ -23,7 +23,7 @@ namespace Syranex.Core.JsonTools
 				if (property.GetValue(item) != null)
 				{
 					// Any generic field type, not just lists, goes through ToArrayList, so each
-					// element becomes a nested Hashtable.
+					// object element becomes a nested Hashtable; strings, numbers and enums stay values.
 					if (property.FieldType.IsArray || 
 							property.FieldType == typeof(IList) ||
 							property.FieldType.IsGenericType)
@@ -51,8 +51,7 @@ namespace Syranex.Core.JsonTools
 
 			foreach (object item in list)
 			{
-				Hashtable hashtable = ToHashtable(item);
-				arrayList.Add(hashtable);
+				arrayList.Add(item is IConvertible ? item : ToHashtable(item));
 			}
 			
 			return arrayList;
@@ -167,8 +166,8 @@ namespace Syranex.Core.JsonTools
 		private void SetProperty<T>(ref T item, string propertyName, object value)
 		{
 
-			// Nested Hashtables are never assigned; object-typed fields other than arrays stay at
-			// their defaults.
+			// Nested Hashtables are never assigned; object-typed fields other than arrays and lists
+			// stay at their defaults.
 			if (value is Hashtable)
 			{
 
@@ -181,10 +180,12 @@ namespace Syranex.Core.JsonTools
 				if (property == null || value == null) return;
 
 				Type type = property.FieldType; 
+				if (value is ArrayList && type.IsGenericType)
+					value = Activator.CreateInstance(type, ToList((ArrayList)value, type.GetGenericArguments()[0]));
 
 				// Convert.ChangeType throws when the value cannot convert to the field type, such
 				// as a string that is not a number.
-				property.SetValue(item, Convert.ChangeType(value, type));
+				property.SetValue(item, type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type));
 			}
 		}
 
@@ -214,11 +215,11 @@ namespace Syranex.Core.JsonTools
 			{
 
 
-				if (type.IsPrimitive)
+				if (type.IsPrimitive || type.IsEnum)
 				{
 					for (int i = 0; i < items.Count; i++)
 					{
-						list[i] = Convert.ChangeType(items[i], type);
+						list[i] = type.IsEnum ? Enum.Parse(type, items[i].ToString()) : Convert.ChangeType(items[i], type);
 					}
 
 					return list;
