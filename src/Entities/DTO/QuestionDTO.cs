@@ -148,12 +148,11 @@ namespace Syranex.Core.Entities.DTO
 						List<SubquestionItemDTO> tempSList = new List<SubquestionItemDTO> ();
 						foreach (var item in sqs)
 						{
-							SubquestionItemDTO sub = (new SubquestionItemDTO ());
+							SubquestionItemDTO sub = new SubquestionItemDTO ();
 							// A non-Hashtable element becomes null here, and the sub-item reports
 							// it as a null hashtable.
 							sub.Init (item as Hashtable);
-							SubquestionItemDTO sqItem = sub;
-							tempSList.Add (sqItem);
+							tempSList.Add (sub);
 						}
 						this.sqList = tempSList.ToArray ();
 					}

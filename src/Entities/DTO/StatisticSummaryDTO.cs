@@ -44,10 +44,9 @@ namespace Syranex.Core.Entities.DTO
 					{
 						foreach (var item in summaryArray)
 						{
-							ASummary summary = (new ASummary ());
+							ASummary summary = new ASummary ();
 							summary.Init (item as Hashtable);
-							ASummary summaryItem = summary;
-							tempSummaryList.Add (summaryItem);
+							tempSummaryList.Add (summary);
 						}
 						this.Summary = tempSummaryList.ToArray ();
 					}
@@ -64,10 +63,9 @@ namespace Syranex.Core.Entities.DTO
 						tempSummaryList = new List<ASummary> ();
 						foreach (var item in weeklyArray)
 						{
-							ASummary summary = (new ASummary ());
+							ASummary summary = new ASummary ();
 							summary.Init (item as Hashtable);
-							ASummary summaryItem = summary;
-							tempSummaryList.Add (summaryItem);
+							tempSummaryList.Add (summary);
 						}
 						this.Weekly = tempSummaryList.ToArray ();
 					}
@@ -111,10 +109,9 @@ namespace Syranex.Core.Entities.DTO
 
 						foreach (var item in subjectsArray)
 						{
-							OperationSummary sub = (new OperationSummary ());
+							OperationSummary sub = new OperationSummary ();
 							sub.Init (item as Hashtable);
-							OperationSummary opItem = sub;
-							tempOperationSummaryList.Add (opItem);
+							tempOperationSummaryList.Add (sub);
 						}
 						this.Operations = tempOperationSummaryList.ToArray ();
 					}

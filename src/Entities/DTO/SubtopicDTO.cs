@@ -42,12 +42,11 @@ namespace Syranex.Core.Entities.DTO
 					{
 						foreach (var item in ind)
 						{
-							QuestionDTO q = (new QuestionDTO ());
+							QuestionDTO q = new QuestionDTO ();
 							// Errors in any one question are reported by QuestionDTO.Init and do
 							// not stop the loop.
 							q.Init (item as Hashtable);
-							QuestionDTO qItem = q;
-							tempSList.Add (qItem);
+							tempSList.Add (q);
 						}
 						this.qList = tempSList.ToArray ();
                     }
