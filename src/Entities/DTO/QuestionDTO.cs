@@ -57,7 +57,7 @@ namespace Syranex.Core.Entities.DTO
 				// check for required fields
 				if (hashtable ["sublevel"] != null)
 				{
-					if (!(int.TryParse (hashtable ["sublevel"].ToString (), out this.sublevel)))
+					if (!int.TryParse (hashtable ["sublevel"].ToString (), out this.sublevel))
 					{
 						SyranexError.ThrowSyranexError("QuestionDTO Error, Cannot parse 'sublevel' element as Int32",hashtable,new StackTrace(),true);
 					}

@@ -33,7 +33,7 @@ namespace Syranex.Core.Entities.DTO
 			{
 				if (hashtable ["sqnum"] != null)
 				{
-					if (!(int.TryParse (hashtable ["sqnum"].ToString (), out this.sqnum)))
+					if (!int.TryParse (hashtable ["sqnum"].ToString (), out this.sqnum))
 					{
 						SyranexError.ThrowSyranexError("SubquestionItemDTO Error, Cannot parse 'sqnum' element as Int32.",hashtable,new StackTrace(),true);
 					}
@@ -45,7 +45,7 @@ namespace Syranex.Core.Entities.DTO
 
 				if (hashtable ["sqtype"] != null)
 				{
-					if (!(int.TryParse (hashtable ["sqtype"].ToString (), out this.sqtype)))
+					if (!int.TryParse (hashtable ["sqtype"].ToString (), out this.sqtype))
 					{
 						SyranexError.ThrowSyranexError("SubquestionItemDTO Error, Cannot parse 'sqtype' element as Int32.",hashtable,new StackTrace(),true);
 					}
@@ -59,7 +59,7 @@ namespace Syranex.Core.Entities.DTO
 				{
 					// Here answer is a single int parsed from text, unlike the float list in
 					// QuestionDTO.
-					if (!(int.TryParse (hashtable ["answer"].ToString (), out this.answer)))
+					if (!int.TryParse (hashtable ["answer"].ToString (), out this.answer))
 					{
 						SyranexError.ThrowSyranexError("SubquestionItemDTO Error, Cannot parse 'answer' element as Int32.",hashtable,new StackTrace(),true);
 					}

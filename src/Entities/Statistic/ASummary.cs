@@ -32,14 +32,14 @@ namespace Syranex.Core.Entities.Statistic
 				// Handle the two possible keys name
 				if (hashtable ["correctAnswersPercent"] != null)
 				{
-					if (!(double.TryParse (hashtable ["correctAnswersPercent"].ToString (), out this.CorrectAnswersPercent)))
+					if (!double.TryParse (hashtable ["correctAnswersPercent"].ToString (), out this.CorrectAnswersPercent))
 					{
 						SyranexError.ThrowSyranexError("ASummary Error, Cannot parse 'CorrectAnswersPercent' element as Double.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}
 				}
 				if (hashtable ["correct"] != null)
 				{
-					if (!(double.TryParse (hashtable ["correct"].ToString (), out this.CorrectAnswersPercent)))
+					if (!double.TryParse (hashtable ["correct"].ToString (), out this.CorrectAnswersPercent))
 					{
 						SyranexError.ThrowSyranexError("ASummary Error, Cannot parse 'CorrectAnswersPercent' element as Double.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}
@@ -47,7 +47,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["grade"] != null)
 				{
-					if (!(int.TryParse (hashtable ["grade"].ToString (), out this.Grade)))
+					if (!int.TryParse (hashtable ["grade"].ToString (), out this.Grade))
 					{
 						SyranexError.ThrowSyranexError("ASummary Error, Cannot parse 'Grade' element as Int32.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}
@@ -55,7 +55,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["answersCount"] != null)
 				{
-					if (!(int.TryParse (hashtable ["answersCount"].ToString (), out this.AnswersCount)))
+					if (!int.TryParse (hashtable ["answersCount"].ToString (), out this.AnswersCount))
 					{
 						SyranexError.ThrowSyranexError("ASummary Error, Cannot parse 'AnswersCount' element as Int32.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}
@@ -63,7 +63,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["firstAttemptPercent"] != null)
 				{
-					if (!(double.TryParse (hashtable ["firstAttemptPercent"].ToString (), out this.FirstAttemptPercent)))
+					if (!double.TryParse (hashtable ["firstAttemptPercent"].ToString (), out this.FirstAttemptPercent))
 					{
 						// This message says Int32, but the value is parsed as a double.
 						SyranexError.ThrowSyranexError("ASummary Error, Cannot parse 'FirstAttemptPercent' element as Int32.",hashtable,new System.Diagnostics.StackTrace(),true);

@@ -31,7 +31,7 @@ namespace Syranex.Core.Entities.Statistic
 			{
 				if (hashtable ["level"] != null)
 				{
-					if (!(int.TryParse (hashtable ["level"].ToString (), out this.Level)))
+					if (!int.TryParse (hashtable ["level"].ToString (), out this.Level))
 					{
 						SyranexError.ThrowSyranexError("LevelSummary Error, Cannot parse 'Level' element as Int32.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}
@@ -43,7 +43,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["correctAnswersPercent"] != null)
 				{
-					if (!(double.TryParse (hashtable ["correctAnswersPercent"].ToString (), out this.CorrectAnswersPercent)))
+					if (!double.TryParse (hashtable ["correctAnswersPercent"].ToString (), out this.CorrectAnswersPercent))
 					{
 						SyranexError.ThrowSyranexError("LevelSummary Error, Cannot parse 'CorrectAnswersPercent' element as Double.",hashtable,new System.Diagnostics.StackTrace(),true);
 					}

@@ -39,7 +39,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["averageTime"] != null)
 				{
-					if (!(double.TryParse (hashtable ["averageTime"].ToString (), out this.AverageTime)))
+					if (!double.TryParse (hashtable ["averageTime"].ToString (), out this.AverageTime))
 					{
 						// Although the message says Int32, AverageTime is parsed as a double, in
 						// seconds.
@@ -53,7 +53,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["gradeAnswersPercent"] != null)
 				{
-					if (!(double.TryParse (hashtable ["gradeAnswersPercent"].ToString (), out this.GradeAnswersPercent)))
+					if (!double.TryParse (hashtable ["gradeAnswersPercent"].ToString (), out this.GradeAnswersPercent))
 					{
 						SyranexError.ThrowSyranexError("SubtopicSummary Error, Cannot parse 'GradeAnswersPercent' element as Double.",hashtable,new StackTrace(),true);
 					}
@@ -65,7 +65,7 @@ namespace Syranex.Core.Entities.Statistic
 
 				if (hashtable ["gradeAverageTime"] != null)
 				{
-					if (!(double.TryParse (hashtable ["gradeAverageTime"].ToString (), out this.GradeAverageTime)))
+					if (!double.TryParse (hashtable ["gradeAverageTime"].ToString (), out this.GradeAverageTime))
 					{
 						SyranexError.ThrowSyranexError("SubtopicSummary Error, Cannot parse 'GradeAverageTime' element as Double.",hashtable,new StackTrace(),true);
 					}
