@@ -119,7 +119,7 @@ namespace Syranex.Core.JsonTools
 					var dict = new Dictionary<string, string>();
 					// A missing or non-Hashtable entry leaves an empty dictionary, so the field is
 					// set to empty, never left as it was.
-					var hashBase = (table[property.Name] as Hashtable);
+					var hashBase = table[property.Name] as Hashtable;
 					if (hashBase != null)
 					{
 						dict = hashBase.Cast<DictionaryEntry>().ToDictionary(kvp => (string)kvp.Key, kvp => kvp.Value.ToString());
@@ -128,9 +128,7 @@ namespace Syranex.Core.JsonTools
 					var objectitem = item.GetType().GetField(property.Name);
 					if (objectitem != null)
 					{
-						var type = objectitem.FieldType;
-						objectitem.SetValue(item,
-							Convert.ChangeType(dict, type));
+						objectitem.SetValue(item, dict);
 					}
 				}
 				else if (property.FieldType.IsArray)
@@ -150,7 +148,7 @@ namespace Syranex.Core.JsonTools
 						// key is absent from the table.
 						var tableProperty = table[attributesArray[0].name];
 						if (tableProperty != null)
-							SetProperty(ref item, property.Name, table[attributesArray[0].name]);
+							SetProperty(ref item, property.Name, tableProperty);
 						else
 							SetProperty(ref item, property.Name, table[property.Name]);
 					}
@@ -245,7 +243,7 @@ namespace Syranex.Core.JsonTools
 				{
 					// Element types need a public parameterless constructor, or this throws.
 					var item1 = basetype.GetConstructor(Type.EmptyTypes).Invoke(null);
-					CreateObject(ref item1, basetype, (items[i] as Hashtable));
+					CreateObject(ref item1, basetype, items[i] as Hashtable);
 					list[i] = item1;
 				}
 
