@@ -15,24 +15,24 @@ namespace Syranex.Core.JsonTools
 		public Hashtable ToHashtable<T>(T item)
 		{
 			Hashtable hashtable = new Hashtable();
-			FieldInfo[] properties = item.GetType().GetFields(BindingFlags.Public | 
+			FieldInfo[] fields = item.GetType().GetFields(BindingFlags.Public | 
 					BindingFlags.IgnoreCase | BindingFlags.Instance);
 
-			Array.ForEach(properties, property =>
+			Array.ForEach(fields, field =>
 			{
-				if (property.GetValue(item) != null)
+				if (field.GetValue(item) != null)
 				{
 					// Any generic field type, not just lists, goes through ToArrayList, so each
 					// object element becomes a nested Hashtable; strings, numbers and enums stay values.
-					if (property.FieldType.IsArray || 
-							property.FieldType == typeof(IList) ||
-							property.FieldType.IsGenericType)
+					if (field.FieldType.IsArray || 
+							field.FieldType == typeof(IList) ||
+							field.FieldType.IsGenericType)
 					{
-						hashtable.Add(property.Name, ToArrayList((IEnumerable)property.GetValue(item)));
+						hashtable.Add(field.Name, ToArrayList((IEnumerable)field.GetValue(item)));
 					}
 					else
 					{
-						hashtable.Add(property.Name, property.GetValue(item));
+						hashtable.Add(field.Name, field.GetValue(item));
 					}
 				}
 			});
@@ -103,7 +103,7 @@ namespace Syranex.Core.JsonTools
 		}
 
 		/// <summary>
-		/// Reads private fields too, but SetProperty only writes public ones, so non-public fields
+		/// Reads private fields too, but SetField only writes public ones, so non-public fields
 		/// are skipped in the end.
 		/// </summary>
 		private void CreateObject(ref object item, Type basetype, Hashtable table)
@@ -111,57 +111,57 @@ namespace Syranex.Core.JsonTools
 			
 			FieldInfo[] fields = basetype.GetFields(BindingFlags.IgnoreCase | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
-			foreach (FieldInfo property in fields)
+			foreach (FieldInfo field in fields)
 			{
 				// If the Field is a Dictionary of Strings, just pull out the keys and values into a normal Dictionary of string,string
-				if (property.FieldType == typeof(Dictionary<string, string>))
+				if (field.FieldType == typeof(Dictionary<string, string>))
 				{
 					var dict = new Dictionary<string, string>();
 					// A missing or non-Hashtable entry leaves an empty dictionary, so the field is
 					// set to empty, never left as it was.
-					var hashBase = table[property.Name] as Hashtable;
+					var hashBase = table[field.Name] as Hashtable;
 					if (hashBase != null)
 					{
 						dict = hashBase.Cast<DictionaryEntry>().ToDictionary(kvp => (string)kvp.Key, kvp => kvp.Value.ToString());
 					}
 
-					var objectitem = item.GetType().GetField(property.Name);
-					if (objectitem != null)
+					var publicField = item.GetType().GetField(field.Name);
+					if (publicField != null)
 					{
-						objectitem.SetValue(item, dict);
+						publicField.SetValue(item, dict);
 					}
 				}
-				else if (property.FieldType.IsArray)
+				else if (field.FieldType.IsArray)
 				{
-					Type arrayType = property.FieldType.GetElementType(); 
-					IList value = ToList(table[property.Name] as ArrayList, arrayType);
-					SetProperty(ref item, property.Name, value);
+					Type arrayType = field.FieldType.GetElementType(); 
+					IList value = ToList(table[field.Name] as ArrayList, arrayType);
+					SetField(ref item, field.Name, value);
 				}
 				else
 				{
-					var attributes = property.GetCustomAttributes(typeof(JsonAttribute), false);
+					var attributes = field.GetCustomAttributes(typeof(JsonAttribute), false);
 					var attributesArray = attributes.Cast<JsonAttribute>().ToArray();
 
 					if (attributesArray.Any())
 					{
 						// The attribute key wins; the field name is used only when the attribute
 						// key is absent from the table.
-						var tableProperty = table[attributesArray[0].name];
-						if (tableProperty != null)
-							SetProperty(ref item, property.Name, tableProperty);
+						var jsonValue = table[attributesArray[0].name];
+						if (jsonValue != null)
+							SetField(ref item, field.Name, jsonValue);
 						else
-							SetProperty(ref item, property.Name, table[property.Name]);
+							SetField(ref item, field.Name, table[field.Name]);
 					}
 					else
 					{
-						SetProperty(ref item, property.Name, table[property.Name]);
+						SetField(ref item, field.Name, table[field.Name]);
 					}
 
 				}
 			}
 		}
 
-		private void SetProperty<T>(ref T item, string propertyName, object value)
+		private void SetField<T>(ref T item, string fieldName, object value)
 		{
 
 			// Nested Hashtables are never assigned; object-typed fields other than arrays and lists
@@ -169,21 +169,21 @@ namespace Syranex.Core.JsonTools
 			if (value is Hashtable)
 			{
 
-				var property = item.GetType().GetField(propertyName);
-				if (property == null || value == null) return;
+				var field = item.GetType().GetField(fieldName);
+				if (field == null || value == null) return;
 			}
 			else
 			{
-				var property = item.GetType().GetField(propertyName);
-				if (property == null || value == null) return;
+				var field = item.GetType().GetField(fieldName);
+				if (field == null || value == null) return;
 
-				Type type = property.FieldType; 
+				Type type = field.FieldType; 
 				if (value is ArrayList && type.IsGenericType)
 					value = Activator.CreateInstance(type, ToList((ArrayList)value, type.GetGenericArguments()[0]));
 
 				// Convert.ChangeType throws when the value cannot convert to the field type, such
 				// as a string that is not a number.
-				property.SetValue(item, type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type));
+				field.SetValue(item, type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type));
 			}
 		}
 
@@ -242,9 +242,9 @@ namespace Syranex.Core.JsonTools
 				for (int i = 0; i < items.Count; i++)
 				{
 					// Element types need a public parameterless constructor, or this throws.
-					var item1 = basetype.GetConstructor(Type.EmptyTypes).Invoke(null);
-					CreateObject(ref item1, basetype, items[i] as Hashtable);
-					list[i] = item1;
+					var element = basetype.GetConstructor(Type.EmptyTypes).Invoke(null);
+					CreateObject(ref element, basetype, items[i] as Hashtable);
+					list[i] = element;
 				}
 
 				return list;
