@@ -101,17 +101,17 @@ namespace Syranex.Core.Entities.DTO
 
 				if (hashtable ["operations"] != null)
 				{
-					ArrayList subjectsArray = hashtable ["operations"] as ArrayList;
+					ArrayList operationsArray = hashtable ["operations"] as ArrayList;
 
-					if (subjectsArray != null)
+					if (operationsArray != null)
 					{
 						List<OperationSummary> tempOperationSummaryList = new List<OperationSummary> ();
 
-						foreach (var item in subjectsArray)
+						foreach (var item in operationsArray)
 						{
-							OperationSummary sub = new OperationSummary ();
-							sub.Init (item as Hashtable);
-							tempOperationSummaryList.Add (sub);
+							OperationSummary operation = new OperationSummary ();
+							operation.Init (item as Hashtable);
+							tempOperationSummaryList.Add (operation);
 						}
 						this.Operations = tempOperationSummaryList.ToArray ();
 					}

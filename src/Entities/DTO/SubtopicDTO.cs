@@ -36,11 +36,11 @@ namespace Syranex.Core.Entities.DTO
 				{
 					List<QuestionDTO> tempSList = new List<QuestionDTO> ();
 
-					ArrayList ind = hashtable ["qList"] as ArrayList;
+					ArrayList questionsArray = hashtable ["qList"] as ArrayList;
 
-					if (ind != null)
+					if (questionsArray != null)
 					{
-						foreach (var item in ind)
+						foreach (var item in questionsArray)
 						{
 							QuestionDTO q = new QuestionDTO ();
 							// Errors in any one question are reported by QuestionDTO.Init and do
