@@ -5,7 +5,7 @@ using Syranex.Core.Entities.DTO;
 using Syranex.Core.JsonTools;
 
 // Plays the game's part once: builds the Hashtables its JSON decoder would hand over (numbers as
-// floats) and runs each job of the library, printing what came back.
+// floats) and calls each entry point of the library, printing what came back.
 class Program
 {
 	static Hashtable Table (params object[] pairs)
